@@ -1,0 +1,2 @@
+// Stand-in for DOTween: Mainmenu names its namespace and calls nothing in it.
+namespace DG.Tweening { }
